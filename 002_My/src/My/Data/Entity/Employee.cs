@@ -1,10 +1,19 @@
+[assembly: global::System.Data.Entity.Core.Objects.DataClasses.EdmSchemaAttribute()]
+#region EDM Relationship Metadata
+
+[assembly: global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("My.Data.Entity", "EmployeeAddresses", "Employees", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(My.Data.Entity.Employee), "Addresses", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(My.Data.Entity.Address))]
+[assembly: global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("My.Data.Entity", "FK_EmployeeAppraisals_Employees", "Employees", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(My.Data.Entity.Employee), "EmployeeAppraisals", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(My.Data.Entity.EmployeeAppraisal), true)]
+[assembly: global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("My.Data.Entity", "FK_EmployeeDetails_Employees", "Employees", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(My.Data.Entity.Employee), "EmployeeDetails", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(My.Data.Entity.EmployeeDetail), true)]
+
+#endregion
+
 namespace My.Data.Entity
 {
     using System;
     using System.ComponentModel;
-    using System.Data.EntityClient;
-    using System.Data.Objects;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.EntityClient;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
     
@@ -290,6 +299,140 @@ namespace My.Data.Entity
                 if ((value != null))
                 {
                     ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Employee>("My.Data.Entity.EmployeeAddresses", "Employees", value);
+                }
+            }
+        }
+
+        #endregion
+    }
+
+    [EdmEntityTypeAttribute(NamespaceName="My.Data.Entity", Name="Employee")]
+    [Serializable()]
+    [DataContractAttribute(IsReference=true)]
+    public class Employee : EntityObject
+    {
+        #region Factory Method
+    
+        /// <summary>
+        /// Create a new Employee object.
+        /// </summary>
+        /// <param name="id">Initial value of the ID property.</param>
+        /// <param name="name">Initial value of the Name property.</param>
+        public static Employee CreateEmployee(global::System.Int64 id, global::System.String name)
+        {
+            return new Employee() { ID = id, Name = name };
+        }
+
+        #endregion
+        #region Primitive Properties
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Int64 ID
+        {
+            get
+            {
+                return _ID;
+            }
+            set
+            {
+                if (_ID != value)
+                {
+                    
+                    this.ReportPropertyChanging("ID");
+                    this._ID = StructuralObject.SetValidValue(value);
+                    this.ReportPropertyChanged("ID");
+                }
+            }
+        }
+        private global::System.Int64 _ID;
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.String Name
+        {
+            get
+            {
+                return _Name;
+            }
+            set
+            {
+                
+                this.ReportPropertyChanging("Name");
+                this._Name = StructuralObject.SetValidValue(value, false);
+                this.ReportPropertyChanged("Name");
+            }
+        }
+        private global::System.String _Name;
+
+        #endregion
+        #region Navigation Properties
+    
+        [XmlIgnoreAttribute()]
+        [SoapIgnore()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("My.Data.Entity", "FK_EmployeeAppraisals_Employees", "EmployeeAppraisals")]
+        public EntityCollection<EmployeeAppraisal> EmployeeAppraisals
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<EmployeeAppraisal>("My.Data.Entity.FK_EmployeeAppraisals_Employees", "EmployeeAppraisals");
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<EmployeeAppraisal>("My.Data.Entity.FK_EmployeeAppraisals_Employees", "EmployeeAppraisals", value);
+                }
+            }
+        }
+    
+        [XmlIgnoreAttribute()]
+        [SoapIgnore()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("My.Data.Entity", "FK_EmployeeDetails_Employees", "EmployeeDetails")]
+        public EmployeeDetail EmployeeDetail
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<EmployeeDetail>("My.Data.Entity.FK_EmployeeDetails_Employees", "EmployeeDetails").Value;
+            }
+            set
+            {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<EmployeeDetail>("My.Data.Entity.FK_EmployeeDetails_Employees", "EmployeeDetails").Value = value;
+            }
+        }
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<EmployeeDetail> EmployeeDetailReference
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<EmployeeDetail>("My.Data.Entity.FK_EmployeeDetails_Employees", "EmployeeDetails");
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<EmployeeDetail>("My.Data.Entity.FK_EmployeeDetails_Employees", "EmployeeDetails", value);
+                }
+            }
+        }
+        [XmlIgnoreAttribute()]
+        [SoapIgnore()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("My.Data.Entity", "EmployeeAddresses", "Addresses")]
+        public EntityCollection<Address> Addresses
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Address>("My.Data.Entity.EmployeeAddresses", "Addresses");
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Address>("My.Data.Entity.EmployeeAddresses", "Addresses", value);
                 }
             }
         }

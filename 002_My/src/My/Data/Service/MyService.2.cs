@@ -11,8 +11,7 @@ namespace My.Data.Service
     /// No Metadata Documentation available.
     /// </summary>
     [global::Microsoft.VisualStudio.ServiceModel.DomainServices.Intellisense.SourceInfo(FileName = "W:\\DYI\\MySilverlightApplication\\My.Data.Web\\MyService.cs", Line = 20, Column = 4)]
-    [EnableClientAccessAttribute()]
-    public class MyService : LinqToEntitiesDomainService<Data.Entity.CatalogEntities>
+    public partial class MyService : LinqToEntitiesDomainService<Data.Entity.CatalogEntities>
     {
         /// <summary>
         /// No Metadata Documentation available.

@@ -1,6 +1,6 @@
 namespace My.Data.Service {
     using System.ComponentModel.DataAnnotations;
-    using System.Data;
+    using System.Data.Entity;
     using System.Linq;
     using System.ServiceModel.DomainServices.EntityFramework;
     using System.ServiceModel.DomainServices.Hosting;
@@ -10,7 +10,7 @@ namespace My.Data.Service {
 
     // Implements application logic using the CatalogEntities context.
     [EnableClientAccess()]
-    public class MyService : LinqToEntitiesDomainService<CatalogEntities> {
+    public partial class MyService : LinqToEntitiesDomainService<CatalogEntities> {
         public IQueryable<Employee> GetEmployees() {
             return this.ObjectContext.Employees;
         }
