@@ -20,7 +20,8 @@ namespace System.ServiceModel.DomainServices.Client
         }
 
         /// <summary>
-        /// The entity last assigned, null included; until one is, the first loaded match.
+        /// The entity last assigned, null included; until one is, the first loaded match. An
+        /// entity assigned to one in a context is added to that context where it is in none.
         /// </summary>
         public TEntity Entity
         {
@@ -36,6 +37,10 @@ namespace System.ServiceModel.DomainServices.Client
             {
                 this.entity = value;
                 this.assigned = true;
+                if (this.parent.EntitySet != null)
+                {
+                    this.parent.EntitySet.Container.AddInferred(value);
+                }
             }
         }
     }

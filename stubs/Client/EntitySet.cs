@@ -4,7 +4,9 @@ namespace System.ServiceModel.DomainServices.Client
 {
     using System.Collections;
     using System.Collections.Generic;
+    using System.ComponentModel.DataAnnotations;
     using System.Linq;
+    using System.Reflection;
 
     [Flags]
     public enum EntitySetOperations
@@ -61,12 +63,34 @@ namespace System.ServiceModel.DomainServices.Client
             }
         }
 
+        /// <summary>
+        /// Adds the entity, and the detached entities that its associations reach, each into its
+        /// own set. An entity already here stays as it is; a removed one comes back as it was.
+        /// </summary>
         internal void AddEntity(Entity entity)
         {
+            if (this.Entities.Contains(entity))
+            {
+                return;
+            }
+            if (this.Removed.Remove(entity))
+            {
+                entity.EntityState = entity.Original == null ? EntityState.Unmodified : EntityState.Modified;
+                this.Entities.Add(entity);
+                return;
+            }
             this.Check(EntitySetOperations.Add);
             entity.EntitySet = this;
             entity.EntityState = EntityState.New;
             this.Entities.Add(entity);
+            foreach (PropertyInfo property in entity.GetType().GetProperties().Where(p => p.IsDefined(typeof(AssociationAttribute), true)))
+            {
+                object value = property.GetValue(entity);
+                foreach (Entity associated in (value as IEnumerable ?? new[] { value }).OfType<Entity>())
+                {
+                    this.Container.AddInferred(associated);
+                }
+            }
         }
 
         internal void RemoveEntity(Entity entity)
@@ -128,6 +152,14 @@ namespace System.ServiceModel.DomainServices.Client
         protected void CreateEntitySet<TEntity>(EntitySetOperations supportedOperations) where TEntity : Entity
         {
             this.entitySets.Add(typeof(TEntity), new EntitySet<TEntity>(this, supportedOperations));
+        }
+
+        internal void AddInferred(Entity entity)
+        {
+            if (entity != null && entity.EntityState == EntityState.Detached)
+            {
+                this.entitySets[entity.GetType()].AddEntity(entity);
+            }
         }
 
         public EntitySet<TEntity> GetEntitySet<TEntity>() where TEntity : Entity

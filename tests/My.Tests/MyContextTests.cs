@@ -137,15 +137,20 @@ namespace My.Tests
             Employee ann = context.Employees.Single(e => e.ID == 1);
             Employee bob = context.Employees.Single(e => e.ID == 2);
             Employee cid = new Employee { ID = 3, Name = "Cid" };
-            context.Employees.Add(cid);
             cid.EmployeeAppraisals.Add(new EmployeeAppraisal { ID = 13, Quarter = 1, Rating = 2 });
+            context.Employees.Add(cid);
             context.EmployeeDetails.Add(new EmployeeDetail { Employee = cid, Gender = "M" });
+            Employee dan = new Employee { ID = 4, Name = "Dan" };
+            context.Employees.Add(dan);
+            dan.EmployeeDetail = new EmployeeDetail { Nationality = "Irish" };
             ann.EmployeeAppraisals.Add(new EmployeeAppraisal { ID = 14, Quarter = 3, Rating = 1 });
             ann.Name = "Ann Lee";
             ann.EmployeeDetail.Nationality = null;
             context.EmployeeAppraisals.Single(a => a.ID == 10).Rating = 9;
             context.EmployeeAppraisals.Remove(context.EmployeeAppraisals.Single(a => a.ID == 12));
             context.Employees.Remove(bob);
+            context.Employees.Remove(ann);
+            context.Employees.Add(ann);
 
             context.SubmitChanges();
             Assert.All(context.Employees, e => Assert.Equal(EntityState.Unmodified, e.EntityState));
@@ -153,12 +158,13 @@ namespace My.Tests
             Assert.Equal(EntityState.Detached, bob.EntityState);
 
             MyContext fresh = Loaded();
-            Assert.Equal(new[] { "Ann Lee", "Cid" }, fresh.Employees.OrderBy(e => e.ID).Select(e => e.Name));
+            Assert.Equal(new[] { "Ann Lee", "Cid", "Dan" }, fresh.Employees.OrderBy(e => e.ID).Select(e => e.Name));
             Assert.Equal(new long[] { 10, 11, 14 }, fresh.Employees.Single(e => e.ID == 1).EmployeeAppraisals.Select(a => a.ID).OrderBy(id => id));
             Assert.Equal(9, fresh.EmployeeAppraisals.Single(a => a.ID == 10).Rating);
             Assert.Equal(13, fresh.Employees.Single(e => e.ID == 3).EmployeeAppraisals.Single().ID);
             Assert.Null(fresh.EmployeeDetails.Single(d => d.EmployeeID == 1).Nationality);
             Assert.Equal("M", fresh.Employees.Single(e => e.ID == 3).EmployeeDetail.Gender);
+            Assert.Equal("Irish", fresh.Employees.Single(e => e.ID == 4).EmployeeDetail.Nationality);
         }
     }
 }
