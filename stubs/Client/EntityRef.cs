@@ -72,9 +72,9 @@ namespace System.ServiceModel.DomainServices.Client
                 return;
             }
             this.added.Add(entity);
-            if (this.parent.EntitySet != null && entity.EntityState == EntityState.Detached)
+            if (this.parent.EntitySet != null)
             {
-                this.parent.EntitySet.Container.GetEntitySet<TEntity>().Add(entity);
+                this.parent.EntitySet.Container.AddInferred(entity);
             }
             this.attach(entity);
         }
